@@ -66,9 +66,5 @@ public class Quoter : MonoBehaviour {
 			int index = Random.Range(0, quotes.Length);
 			text.text =  quotes[index];
 		}
-		
-		if(count < quotes.Length){
-			count++;
-		}
     }
 }

@@ -56,6 +56,7 @@ public class GameTests {
 		Quoter quoter = GameObject.Find("Quote").GetComponent<Quoter>();
 		for (int i = 1; i <= 20; i++) {
 			int count = quoter.count;
+			Assert.Equal(i - 1, count);
 			float height = Figure("TAbs2").position.y;
 			Play.Frame("Resource" + i);
 			Assert.Equal(count >= 12 && count <= 18 ? 1 : 0, Figure("TAbs2").position.y - height);
