@@ -35,9 +35,7 @@ public class Spinner : MonoBehaviour {
 	}
 	
 	private bool CheckGameFinished(){
-	bool result = false; 
-		result = GameObject.Find("Quote").GetComponent<Quoter>().finished;
-		return result;
+		return GameObject.Find("Quote").GetComponent<Quoter>().finished;
 		
 	}
 	

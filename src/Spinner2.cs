@@ -33,9 +33,7 @@ public class Spinner2 : MonoBehaviour {
 	}
 	
 	private bool CheckGameFinished(){
-	bool result = false; 
-		result = GameObject.Find("Quote").GetComponent<Quoter>().finished;
-		return result;
+		return GameObject.Find("Quote").GetComponent<Quoter>().finished;
 		
 	}
 	
