@@ -20,16 +20,16 @@ public class Gather : MonoBehaviour {
 
 		// This reads the count before ShouldUpdateQuote raises it, so both figures receive the
 		// count from before this click.
-		int score = GameObject.Find("Quote").GetComponent<Quoter>().count;
+		int count = GameObject.Find("Quote").GetComponent<Quoter>().count;
 		GameObject.Find("ScoreGUIText").GetComponent<Scorer>().ShouldUpdateScore();
 		
 		
 		print ("resource count: " + GameObject.Find("Quote").GetComponent<Quoter>().count);
 		
 		GameObject.Find("Quote").GetComponent<Quoter>().ShouldUpdateQuote();
-		print ("score: " + score);
-		GameObject.Find("TAbs1").GetComponent<Spinner>().MoveUp(score);
-		GameObject.Find("TAbs2").GetComponent<Spinner2>().MoveUp(score);
+		print ("score: " + count);
+		GameObject.Find("TAbs1").GetComponent<Spinner>().MoveUp(count);
+		GameObject.Find("TAbs2").GetComponent<Spinner2>().MoveUp(count);
 		gameObject.SetActive(false);
 		
 	}
