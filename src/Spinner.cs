@@ -6,11 +6,11 @@ public class Spinner : MonoBehaviour {
 	private Quoter quoteRef;
 	private bool resultGlobal;
 	
-	private int tempUp;
+	private int timesMovedUp;
 	
 	// Use this for initialization
 	void Start () {
-	tempUp = 0;
+	timesMovedUp = 0;
 		Scoretext = GameObject.Find("ScoreGUIText");
 		quoteRef = Scoretext.GetComponent<Quoter>();
 		rotationPerMinute = 60.0f;
@@ -28,9 +28,9 @@ public class Spinner : MonoBehaviour {
 	/// </summary>
 	public void MoveUp(int val){
 		
-		if(tempUp < 7){
+		if(timesMovedUp < 7){
 		gameObject.transform.Translate(Vector3.up);
-		tempUp++;
+		timesMovedUp++;
 		}
 	}
 	
